@@ -181,5 +181,11 @@ namespace Data
         public String ns = null;
 
         public int count;
+
+        public ModuleInfoAttribute(int count, String ns)
+        {
+            this.count = count;
+            this.ns = ns;
+        }
     }
 }
