@@ -83,15 +83,14 @@ namespace dz
         /// <param name="res">Результат вычислений</param>
         public static void Secant_method(double a,double b,double eps,ref double res)
         {    
-            int k = new int();
+            int k = 0;
 
             double temp;
             // Always one of a, b or v; the branches below compare it with == to the ends, so if v
             // is returned neither loop runs, k stays 0 and res gets x_n's default of 0.
             double x_nm1=Approximation(a, b);
-            double x_n=new double();
+            double x_n = 0;
 
-            double digit, divider, U;
             if (x_nm1 == a)
             {
                 // The second point is placed eps inside the interval so both secant points are
@@ -114,10 +113,7 @@ namespace dz
                 do
                 {
                     temp = x_n;
-                    digit = Func1(x_n);
-                    divider = Func1(x_nm1);
-                    U =  digit - divider;
-                    x_n = x_n - (x_n - x_nm1) * Func1(x_n) / U;
+                    x_n = x_n - (x_n - x_nm1) * Func1(x_n) / (Func1(x_n) - Func1(x_nm1));
                     x_nm1 = temp;
 
                     k++;
