@@ -42,7 +42,7 @@ namespace dz
         /// </summary>
         /// <param name="x">переменная - x</param>
         /// <returns>Значение f(x)</returns>
-        public static double Func1(double x)
+        public static double F(double x)
         {
             // f is strictly increasing (4 + e^x > 0), so it has exactly one real root.
             return 4 * x + PABCSystem.PABCSystem.Exp(x);
@@ -58,15 +58,15 @@ namespace dz
         {
             // One secant step through the interval ends (false-position point). With a=-1, b=1:
             // f(-1)≈-3.632, f(1)≈6.718, so v≈-0.298 and f(v)≈-0.45.
-            double v = a - (b - a) * Func1(a) / (Func1(b) - Func1(a));
+            double v = a - (b - a) * F(a) / (F(b) - F(a));
             
             double res;
             // The sign of f(a)*f(v) picks the starting end: negative means the root lies between a
             // and v, so a is returned; positive returns b; exactly zero returns v itself, which
             // then matches neither end in Secant_method.
-            if (Func1(a) * Func1(v) < 0)
+            if (F(a) * F(v) < 0)
                 res = a;
-            else if (Func1(a) * Func1(v) > 0)
+            else if (F(a) * F(v) > 0)
                 res = b;
             else
                 res = v;
@@ -101,7 +101,7 @@ namespace dz
                     temp = x_n;
                     // Divides by f(x_n)-f(x_nm1); if the two values become equal the step yields
                     // infinity or NaN.
-                    x_n = x_n - (x_n - x_nm1) * Func1(x_n) / (Func1(x_n) - Func1(x_nm1));
+                    x_n = x_n - (x_n - x_nm1) * F(x_n) / (F(x_n) - F(x_nm1));
                     x_nm1 = temp;
 
                     k++;
@@ -113,7 +113,7 @@ namespace dz
                 do
                 {
                     temp = x_n;
-                    x_n = x_n - (x_n - x_nm1) * Func1(x_n) / (Func1(x_n) - Func1(x_nm1));
+                    x_n = x_n - (x_n - x_nm1) * F(x_n) / (F(x_n) - F(x_nm1));
                     x_nm1 = temp;
 
                     k++;
@@ -138,7 +138,7 @@ namespace dz
             Secant_method(Left, Right, eps, ref Root);
             
             PABCSystem.PABCSystem.Writeln(Root);
-            PABCSystem.PABCSystem.Writeln(Func1(Root));
+            PABCSystem.PABCSystem.Writeln(F(Root));
         }
         /// <summary>
         /// Пронициализировать все модули программы
